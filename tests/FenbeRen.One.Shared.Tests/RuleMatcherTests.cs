@@ -1,11 +1,15 @@
 using System;
 using FenbeRen.One.Shared.RuleMatchers;
+using Microsoft.FSharp.Core;
 using Xunit;
 
 namespace FenbeRen.One.Shared.Tests;
 
 public class RuleMatcherTests
 {
+    private static FSharpResult<ValueTuple, string> Expected(bool ok, string msg) =>
+        ok ? FSharpResult<ValueTuple, string>.NewOk(default) : FSharpResult<ValueTuple, string>.NewError(msg);
+
     [Theory]
     [InlineData("A*C", "ABC", true, "")]
     [InlineData("A*C", "AB", false, "输入码长度应为3,实际长度=2.(输入=AB,规则=A*C)")]
@@ -15,10 +19,7 @@ public class RuleMatcherTests
     public void CodeMatcher_Match_ChecksLengthThenEachCharacter(string? rule, string? code, bool ok, string msg)
     {
         Assert.Equal((ok, msg), CodeMatcher.Match(rule, code));
-
-        var result = CodeMatcher.MatchAsResult(rule, code);
-        Assert.Equal(ok, result.IsOk);
-        if (!ok) Assert.Equal(msg, result.ErrorValue);
+        Assert.Equal(Expected(ok, msg), CodeMatcher.MatchAsResult(rule, code));
     }
 
     [Theory]
@@ -39,16 +40,8 @@ public class RuleMatcherTests
     {
         Assert.Equal((ok, msg), NumberMatcher.MatchMinMax(1m, 5m, (decimal)input));
         Assert.Equal((ok, msg), NumberMatcher.MatchMinMax(1d, 5d, (double)input));
-
-        var decimalResult = NumberMatcher.MatchMinMaxAsResult(1m, 5m, (decimal)input);
-        var doubleResult = NumberMatcher.MatchMinMaxAsResult(1d, 5d, (double)input);
-        Assert.Equal(ok, decimalResult.IsOk);
-        Assert.Equal(ok, doubleResult.IsOk);
-        if (!ok)
-        {
-            Assert.Equal(msg, decimalResult.ErrorValue);
-            Assert.Equal(msg, doubleResult.ErrorValue);
-        }
+        Assert.Equal(Expected(ok, msg), NumberMatcher.MatchMinMaxAsResult(1m, 5m, (decimal)input));
+        Assert.Equal(Expected(ok, msg), NumberMatcher.MatchMinMaxAsResult(1d, 5d, (double)input));
     }
 
     [Fact]
@@ -59,9 +52,9 @@ public class RuleMatcherTests
         Assert.Equal((true, ""), NumberMatcher.MatchMax(5, 5));
         Assert.Equal((false, "当前输入高于上限.(上限=5,输入=6)"), NumberMatcher.MatchMax(5, 6));
 
-        Assert.True(NumberMatcher.MatchMinAsResult(1, 100).IsOk);
-        Assert.Equal("当前输入低于下限.(下限=1,输入=0)", NumberMatcher.MatchMinAsResult(1, 0).ErrorValue);
-        Assert.True(NumberMatcher.MatchMaxAsResult(5, -100).IsOk);
-        Assert.Equal("当前输入高于上限.(上限=5,输入=6)", NumberMatcher.MatchMaxAsResult(5, 6).ErrorValue);
+        Assert.Equal(Expected(true, ""), NumberMatcher.MatchMinAsResult(1, 100));
+        Assert.Equal(Expected(false, "当前输入低于下限.(下限=1,输入=0)"), NumberMatcher.MatchMinAsResult(1, 0));
+        Assert.Equal(Expected(true, ""), NumberMatcher.MatchMaxAsResult(5, -100));
+        Assert.Equal(Expected(false, "当前输入高于上限.(上限=5,输入=6)"), NumberMatcher.MatchMaxAsResult(5, 6));
     }
 }
