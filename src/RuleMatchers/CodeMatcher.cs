@@ -35,7 +35,7 @@ public static class CodeMatcher
         if (string.IsNullOrEmpty(rule)) return (true, ""); // 规则 为空，任何输入通过
 
         // 先匹配长度
-        if (rule!.Length != code?.Length)
+        if (rule.Length != code?.Length)
         {
             return
             (
@@ -48,12 +48,11 @@ public static class CodeMatcher
 
 
         var pos = 0;
-        foreach (var item in rule.Zip(code!, (r, c) => (r, c)))
+        foreach (var (ruleChar, codeChar) in rule.Zip(code))
         {
             // Incremented before reporting, so positions are 1-based: rule "A*C" against "ABD"
             // reports position 3.
             pos++;
-            var (ruleChar, codeChar) = item;
             if (!MatchChar(ruleChar, codeChar))
             {
                 return (false, $"输入码的第{pos}位应为{ruleChar},实际为{codeChar}.(输入={code},规则={rule})");
